@@ -1,0 +1,43 @@
+using UnityEngine;
+
+public class getJiangLiPao3 : MonoBehaviour {
+	public UILabel shuliangLablePrefab;
+	public Transform paoChuSheng3;
+	private GameObject tempObj;
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+
+	/// <summary>
+	/// Counts a hit only from a collider tagged "pao3".
+	/// </summary>
+	void OnTriggerEnter2D(Collider2D obj){
+		if (obj.tag == "pao3") {
+			// Range(1, 5) gives a reward of 1 to 4.
+			int randomNum = Random.Range (1, 5);
+			soundManager.instance.playGetJiangLi3Sound ();
+			// The count is stored as two parts whose sum is the real value; the new sum includes
+			// the reward.
+			int tempShuLiang = GameManager.Instance.getPao3ShulLiang1 () + GameManager.Instance.getPao3ShulLiang2 () + randomNum;
+			// Random split of the sum, for example 7 gives 0 to 6 and the remainder, keeping the
+			// total 7.
+			GameManager.Instance.setPao3ShulLiang1 (Random.Range (0, tempShuLiang));
+			GameManager.Instance.setPao3ShulLiang2 (tempShuLiang - GameManager.Instance.getPao3ShulLiang1 ());
+			shuliangLablePrefab.text = "+" + randomNum;
+			tempObj = Instantiate (shuliangLablePrefab.gameObject, paoChuSheng3.position, Quaternion.identity) as GameObject;
+			tempObj.transform.parent = paoChuSheng3.transform;
+			tempObj.transform.localScale = new Vector3 (0.5688473f, 0.5688473f, tempObj.transform.localScale.z);
+			Invoke ("reInitpao",0.1f);
+		}
+	}
+
+	void reInitpao(){
+		utilJiangShi.instance.initPao.init ();
+	}
+}

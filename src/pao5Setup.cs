@@ -1,0 +1,32 @@
+using UnityEngine;
+
+public class pao5Setup : MonoBehaviour
+{
+	public float time;
+
+	private void Start()
+	{
+		this.goTOZhongXin();
+	}
+
+	private void Update()
+	{
+	}
+
+	internal void goTOZhongXin()
+	{
+		iTween.MoveTo(base.gameObject, new Vector2(utilJiangShi.instance.jiangliPaoMuBiao.position.x, utilJiangShi.instance.jiangliPaoMuBiao.position.y), this.time + Random.Range(0f, 0.5f));
+		base.Invoke("goTOPao5", 1f);
+	}
+
+	internal void goTOPao5()
+	{
+		iTween.MoveTo(base.gameObject, new Vector2(utilJiangShi.instance.pao5Mubiao.position.x, utilJiangShi.instance.pao5Mubiao.position.y), this.time + Random.Range(0f, 0.5f));
+		base.Invoke("close5Jiangli", 0.5f);
+	}
+
+	internal void close5Jiangli()
+	{
+		base.gameObject.SetActive(false);
+	}
+}

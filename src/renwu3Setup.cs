@@ -1,0 +1,74 @@
+using UnityEngine;
+
+public class renwu3Setup : MonoBehaviour {
+	
+	public UILabel huode;
+	
+	int tempShuLiang=0;
+	
+	int tempIndex=0;
+	
+	// Use this for initialization
+	void Start () {
+	
+
+	}
+	
+	// Update is called once per frame
+	void FixedUpdate () {
+	
+		// Counts up one per physics step toward the stored total.
+		if(tempShuLiang<GameManager.Instance.get3Renwu1()+ GameManager.Instance.get3Renwu2())
+		{
+			tempShuLiang+=1;
+			
+			huode.text=tempShuLiang+"";
+		}
+		
+		// Goal is 50; completing adds 3 trophies and opens panel 5 of list 2.
+		if(tempShuLiang>=50)
+		{
+			GameManager.Instance.set3Renwu1(0);
+			GameManager.Instance.set3Renwu2(0);
+
+			
+			tempShuLiang=0;
+				// Total grows by 3; with 0 stored the split is r and 3-r, r from 0 to 2.
+				int tempShu=GameManager.Instance.getJiangBeiShuLiang1()+GameManager.Instance.getJiangBeiShuLiang2()+3;
+			GameManager.Instance.setJiangBeiShuLiang1(Random.Range(0,tempShu));
+				GameManager.Instance.setJiangBeiShuLiang2(tempShu-GameManager.Instance.getJiangBeiShuLiang1());
+			
+			utilJiangShi.instance.jiangBei.GetComponent<Animator>().SetTrigger("play");
+			
+			
+			
+			gameObject.SetActive(false);
+			
+			
+			// Clears task 6's count so its panel starts from zero.
+			GameManager.Instance.set6Renwu1(0);
+			utilJiangShi.instance.renwuRoot2List[5].SetActive(true);
+			GameManager.Instance.setRenwuRoot2(5);
+		}
+	}
+	
+	void OnEnable()
+	{
+		Invoke("getShuLiang",0.05f);
+	}
+
+	
+	void getShuLiang(){
+		// Stored progress is wiped unless task 14's first value is -1.
+		if(GameManager.Instance.get14Renwu1()!=-1){
+			GameManager.Instance.set3Renwu1(0);
+			GameManager.Instance.set3Renwu2(0);
+		}
+		
+		tempShuLiang= GameManager.Instance.get3Renwu1()+ GameManager.Instance.get3Renwu2();
+		huode.text=tempShuLiang+"";
+	}
+	
+	
+
+}

@@ -1,0 +1,74 @@
+using UnityEngine;
+
+public class renwu6Setup : MonoBehaviour {
+	
+	public UILabel huode;
+	
+	int tempShuLiang=0;
+	
+	int tempIndex=0;
+	
+	// Use this for initialization
+	void Start () {
+	
+
+	}
+	
+	// Update is called once per frame
+	void FixedUpdate () {
+
+		// Goal is 5 and checked before counting, so the label never passes 5.
+		if(tempShuLiang>=5)
+		{
+			GameManager.Instance.set6Renwu1(0);
+			GameManager.Instance.set6Renwu2(0);
+			
+			
+			tempShuLiang=0;
+				// Total grows by 4 and is split at random, the second store being at least 1.
+				int tempShu=GameManager.Instance.getJiangBeiShuLiang1()+GameManager.Instance.getJiangBeiShuLiang2()+4;
+			GameManager.Instance.setJiangBeiShuLiang1(Random.Range(0,tempShu));
+				GameManager.Instance.setJiangBeiShuLiang2(tempShu-GameManager.Instance.getJiangBeiShuLiang1());
+			
+			utilJiangShi.instance.jiangBei.GetComponent<Animator>().SetTrigger("play");
+			
+			
+			
+			gameObject.SetActive(false);
+			
+			
+			// Clears task 8's count before its panel, index 7 of list 2, is shown.
+			GameManager.Instance.set8Renwu1(0);
+			
+			utilJiangShi.instance.renwuRoot2List[7].SetActive(true);
+			GameManager.Instance.setRenwuRoot2(7);
+
+		}
+		else if(tempShuLiang<GameManager.Instance.get6Renwu1()+ GameManager.Instance.get6Renwu2())
+		{
+			tempShuLiang+=1;
+			
+			huode.text=tempShuLiang+"";
+		}
+	}
+	
+	void OnEnable()
+	{
+		Invoke("getShuLiang",0.05f);
+	}
+
+	
+	void getShuLiang(){
+		// Stored progress is wiped unless task 14's first value is -1.
+		if(GameManager.Instance.get14Renwu1()!=-1){
+			GameManager.Instance.set6Renwu1(0);
+			GameManager.Instance.set6Renwu2(0);
+		}
+		
+		tempShuLiang= GameManager.Instance.get6Renwu1()+ GameManager.Instance.get6Renwu2();
+		huode.text=tempShuLiang+"";
+	}
+	
+	
+
+}
