@@ -129,7 +129,7 @@ namespace UnityEngine {
 			}
 		}
 
-		static MethodInfo Find(Type type, string name) {
+		internal static MethodInfo Find(Type type, string name) {
 			MethodInfo m;
 			if (!methods.TryGetValue((type, name), out m)) {
 				for (Type t = type; t != null && m == null; t = t.BaseType) {

@@ -80,7 +80,11 @@ namespace UnityEngine {
 		}
 
 		public T AddComponent<T>() where T : Component, new() {
-			T c = new T();
+			return (T)AddComponent(typeof(T));
+		}
+
+		public Component AddComponent(Type type) {
+			Component c = (Component)Activator.CreateInstance(type);
 			c.go = this;
 			components.Add(c);
 			if (c is MonoBehaviour) {
