@@ -234,7 +234,7 @@ public static class Scenes {
 			walkers[i] = Walker(kinds[i], prefabs, i == 4);
 		}
 		util.jiangshis = walkers;
-		Make("jiangshiChuSheng", field).AddComponent<jiangshiChuSheng>();
+		Make("chuSheng", field).AddComponent<jiangshiChuSheng>();
 		Visitors(field, prefabs, util, coins, jinbiRoot);
 		Tasks(field, util);
 		Tutorial(field, util);

@@ -100,11 +100,10 @@ public class jiangshiChuSheng : MonoBehaviour {
 
             Invoke("jiangshi6", 1f);
         }
-        // jiangshi4 is rolled twice per tick and jiangshi5 never in this loop.
         if (!utilJiangShi.instance.renwuStart && Random.Range(0, 10) > 3)
         {
 
-            Invoke("jiangshi4", 1f);
+            Invoke("jiangshi5", 1f);
         }
         if (!utilJiangShi.instance.renwuStart && Random.Range(0, 10) > 3)
         {

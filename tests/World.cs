@@ -72,3 +72,22 @@ public class World : IDisposable {
 		File.Delete(prefsFile);
 	}
 }
+
+public static class Check {
+	public static void Near(float expected, float actual) {
+		Assert.InRange(actual, expected - 0.001f, expected + 0.001f);
+	}
+
+	public static void Near(Vector3 expected, Vector3 actual) {
+		Near(expected.x, actual.x);
+		Near(expected.y, actual.y);
+		Near(expected.z, actual.z);
+	}
+
+	public static void Near(Quaternion expected, Quaternion actual) {
+		Near(expected.x, actual.x);
+		Near(expected.y, actual.y);
+		Near(expected.z, actual.z);
+		Near(expected.w, actual.w);
+	}
+}
