@@ -46,7 +46,7 @@ public class kuangbaoSetup : MonoBehaviour {
         {
             soundManager.instance.playLevel1Music();
         }
-        else if (utilJiangShi.instance.level1Back.activeSelf)
+        else if (utilJiangShi.instance.level2Back.activeSelf)
         {
             soundManager.instance.playLevel2Music();
         }
