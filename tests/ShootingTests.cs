@@ -75,7 +75,7 @@ public class ShootingTests : World {
 		GameObject first = Find("biaojiCollider");
 		Check.Near(new Vector3(1, 2, 0), first.transform.position);
 		Do("press hongxin -1 2", "wait 0.2");
-		Assert.Single(Engine.All.Where(go => go.name.StartsWith("icon(Clone)")));
+		Assert.Single(Engine.All, go => go.name.StartsWith("icon(Clone)"));
 		GameObject[] markers = Engine.All.Where(go => go.name.StartsWith("biaojiCollider(Clone)")).ToArray();
 		GameObject[] bullets = Engine.All.Where(go => go.name.StartsWith("zidanNo6(Clone)")).ToArray();
 		Assert.Equal(markers[1].name.Split('-')[1], bullets[1].name.Split('-')[1]);
