@@ -301,12 +301,13 @@ public static class Scenes {
 		util.closeDadaojiangli = Pager(Make("close_dadao", field), bigReward, false, true);
 
 		GameObject pause = Hidden("page_zanting", field);
-		GameObject pauseButton = Button("zanting", field, 6, 4.5f);
-		pauseButton.AddComponent<zantingManager>().zantingPage = Pager(pauseButton, pause, true, true);
-		GameObject resume = Button("jixu", pause, 0, 0);
-		Pager(resume, pause, false, false);
-		resume.AddComponent<zantingManager>();
-		Button("InGamePause_Dialog_UI_2", pause, 0, -1).AddComponent<showHome>();
+		Button("zanting", field, 6, 4.5f).AddComponent<zantingManager>().zantingPage = Pager(Make("open_zanting", field), pause, true, true);
+		GameObject home = Button("InGamePause_Dialog_UI_2", pause, 0, -1);
+		home.AddComponent<showHome>();
+		foreach (GameObject resume in new GameObject[] { Button("jixu", pause, 0, 0), home }) {
+			Pager(resume, pause, false, false);
+			resume.AddComponent<zantingManager>();
+		}
 	}
 
 	static GameObject Rage(GameObject field, utilJiangShi util, initPaoTuPian init) {

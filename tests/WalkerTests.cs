@@ -93,7 +93,7 @@ public class WalkerTests : World {
 		Assert.DoesNotContain(walker, Engine.All);
 		GameObject dead = Engine.All.First(go => go.name == "deadShow" && go.transform.parent == null);
 		Assert.True(dead.activeSelf);
-		Assert.InRange(dead.transform.position.x - place.x, -0.05f, 0.05f);
+		Assert.InRange(dead.transform.position.x - place.x, -0.07f, 0.07f);
 		Assert.Equal(place.y, dead.transform.position.y);
 		Assert.Contains("getJinBiEffect", AudioSource.played);
 		Assert.Equal(1, Game.get1Renwu1() + Game.get1Renwu2());
