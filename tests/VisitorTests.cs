@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -88,6 +89,8 @@ public class VisitorTests : World {
 		Do("wait 1");
 		Check.Near(x + 1, group.transform.position.x);
 		Check.Near(new Vector3(0, 0, 0), group.transform.children[0].localPosition);
+		object health = typeof(jiangshiBlood).GetField("bloodZhi", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(group.transform.children[0].GetComponent<jiangshiBlood>());
+		Assert.Contains(health, new object[] { 2000, 6000 });
 		int coins = Coins;
 		Do("click feiTingButton", "send feiTing openCollider", "hit renwu_jiangshi feiTingPaoCollider", "wait 0.02", "hit renwu_jiangshi feiTingPaoCollider", "wait 0.06");
 		Assert.DoesNotContain(group, Engine.All);
