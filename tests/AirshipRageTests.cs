@@ -7,8 +7,7 @@ public class AirshipRageTests : World {
 		Home();
 		Game.setJiangBeiShuLiang1(3);
 		Game.setRenwuRoot2(index);
-		Restart();
-		Do("click start", "wait 0.1", "click level1", "wait 0.3");
+		Replay();
 	}
 
 	static bool Playing(string music) {

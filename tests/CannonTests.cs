@@ -17,8 +17,7 @@ public class CannonTests : World {
 		Assert.Contains("xuanZePaoEffect", AudioSource.played);
 		Game.setPao4ShulLiang1(3);
 		Game.setPao4ShulLiang2(4);
-		Restart();
-		Do("click start", "click level1", "wait 0.3");
+		Replay();
 		Assert.NotNull(Find("kuang3"));
 		Assert.Equal("pao3", Find("qiang").GetComponent<SpriteRenderer>().sprite.name);
 		Assert.Equal("10", Text("xiaohao"));

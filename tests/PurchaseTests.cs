@@ -28,8 +28,8 @@ public class PurchaseTests : World {
 		Game.setJiangBeiShuLiang1(3);
 		Game.setRenwuRoot2(14);
 		Game.set15Renwu1(0);
-		Restart();
-		Do("click start", "click level1", "wait 0.3", "send orderManager orderProcess jinbi5000");
+		Replay();
+		Do("send orderManager orderProcess jinbi5000");
 		Assert.Equal(25000, Coins);
 		GameObject label = Find("jinBiIn_Label(Clone)");
 		Assert.Equal("+5000", label.GetComponent<UILabel>().text);

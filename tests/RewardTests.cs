@@ -26,8 +26,7 @@ public class RewardTests : World {
 		Do("press hongxin 1 2", "wait 0.3");
 		Check.Near(2060 / 4100f, Find("level").GetComponent<UISlider>().sliderValue);
 		Game.setWanJiaJingyan(4100);
-		Restart();
-		Do("click start", "click level1", "wait 0.3");
+		Replay();
 		Assert.Equal(3, Game.getWanJiaLevel());
 		Assert.NotNull(Find("page_shengji"));
 	}
@@ -72,8 +71,7 @@ public class RewardTests : World {
 		Game.setJiangBeiShuLiang1(3);
 		Game.setRenwuRoot1(12);
 		Game.set13Renwu1(0);
-		Restart();
-		Do("click start", "click level1", "wait 0.3");
+		Replay();
 		timeManager countdown = Find("daojishi").GetComponent<timeManager>();
 		Assert.Matches("^0:5[89]$", Text("daojishi"));
 		countdown.startTime = 125;

@@ -35,8 +35,8 @@ public class ShootingTests : World {
 		Game.setRenwuRoot2(2);
 		Game.set3Renwu1(0);
 		Game.setPaoLeiXing(3);
-		Restart();
-		Do("click start", "click level1", "wait 0.3", "press hongxin 1 2", "wait 0.3");
+		Replay();
+		Do("press hongxin 1 2", "wait 0.3");
 		Assert.NotNull(Find("zidanNo3(Clone)"));
 		Assert.Equal(49, Rounds3);
 		Assert.Equal(55, Game.getWanJiaJingyan());

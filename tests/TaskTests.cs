@@ -22,8 +22,7 @@ public class TaskTests : World {
 		Game.setJiangBeiShuLiang1(3);
 		Game.setRenwuRoot1(3);
 		Game.setRenwuRoot2(2);
-		Restart();
-		Do("click start", "click level1", "wait 0.3");
+		Replay();
 		Assert.NotNull(Find("L1renwu4"));
 		Assert.NotNull(Find("L2renwu3"));
 		Assert.Null(Find("L1renwu1"));
@@ -83,8 +82,7 @@ public class TaskTests : World {
 			Assert.Equal(Color.white, Find("paoTu" + n).GetComponent<SpriteRenderer>().color);
 			Assert.True(Find("xuanPao" + n).GetComponent<Collider>().enabled);
 		}
-		Restart();
-		Do("click start", "click level1", "wait 0.3");
+		Replay();
 		Assert.Equal("20", Text("jiangbeiLabel"));
 		Assert.Empty(Find("kaitong6").GetComponent<Animator>().triggers);
 		Assert.True(Find("xuanPao6").GetComponent<Collider>().enabled);

@@ -28,8 +28,7 @@ public class TutorialTests : World {
 		Do("press hongxin 1 2", "wait 0.2");
 		Assert.Equal(6, Game.getYindao());
 		Assert.Null(Find("yindao_jiangbei"));
-		Restart();
-		Do("click start", "click level1", "wait 0.3");
+		Replay();
 		Assert.Null(Find("yindao_mubiao"));
 	}
 }

@@ -13,8 +13,7 @@ public class VisitorTests : World {
 		Home();
 		Game.setYindao(5);
 		Game.setJiangBeiShuLiang1(trophies);
-		Restart();
-		Do("click start", "wait 0.1", "click level1", "wait 0.3");
+		Replay();
 	}
 
 	static int Children(string root) {

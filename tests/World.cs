@@ -40,6 +40,12 @@ public class World : IDisposable {
 		Do("click start", "click level1", "wait 0.3");
 	}
 
+	// Starts again over the same saved values and enters level 1, as a player who has come that far.
+	protected void Replay() {
+		Restart();
+		Do("click start", "click level1", "wait 0.3");
+	}
+
 	protected void Do(params string[] lines) {
 		foreach (string line in lines) {
 			shell.Do(line);
