@@ -203,7 +203,7 @@ public class Shell {
 				output.WriteLine("  " + go.name + ": " + label.text);
 			}
 		}
-		output.WriteLine("pages: " + string.Join(" ", active.Where(go => go.name.StartsWith("page_")).Select(go => go.name)));
+		output.WriteLine("pages: " + string.Join(" ", active.Where(go => go.name.StartsWith("page_") && !go.name.EndsWith("_close")).Select(go => go.name)));
 		IEnumerable<GameObject> lanes = active.Where(go => go.name.StartsWith("chushengdian"));
 		if (lanes.Any()) {
 			output.WriteLine("walkers: " + string.Join(" ", lanes.Select(go => go.transform.children.Count)));
