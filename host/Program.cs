@@ -120,14 +120,14 @@ public class Shell {
 			return;
 		}
 		if (!press) {
-			Deliver(go, "OnClick", null, false);
+			Deliver(go, "OnClick", null);
 			return;
 		}
 		float x, y;
 		if (Number(words, 2, out x) && Number(words, 3, out y)) {
 			Input.mousePosition = new Vector3(x, y, 0);
-			Deliver(go, "OnPress", true, true);
-			Deliver(go, "OnPress", false, true);
+			Deliver(go, "OnPress", true);
+			Deliver(go, "OnPress", false);
 		}
 	}
 
@@ -142,7 +142,7 @@ public class Shell {
 			output.WriteLine("hit: " + other.name + " has no collider on");
 			return;
 		}
-		Deliver(go, "OnTriggerEnter2D", collider, true);
+		Deliver(go, "OnTriggerEnter2D", collider);
 	}
 
 	void Send(string[] words) {
@@ -154,22 +154,14 @@ public class Shell {
 			output.WriteLine("send: a method is missing");
 			return;
 		}
-		Deliver(go, words[2], words.Length > 3 ? words[3] : null, words.Length > 3);
+		Deliver(go, words[2], words.Length > 3 ? words[3] : null);
 	}
 
-	void Deliver(GameObject go, string method, object value, bool hasValue) {
-		bool taken = false;
-		foreach (MonoBehaviour b in go.components.OfType<MonoBehaviour>().ToArray()) {
-			if (Engine.Find(b.GetType(), method) != null) {
-				taken = true;
-			}
-		}
-		if (!taken) {
-			output.WriteLine(go.name + " has no " + method);
-		} else if (hasValue) {
+	void Deliver(GameObject go, string method, object value) {
+		if (Engine.Receives(go, method)) {
 			go.SendMessage(method, value);
 		} else {
-			go.SendMessage(method);
+			output.WriteLine(go.name + " has no " + method);
 		}
 	}
 

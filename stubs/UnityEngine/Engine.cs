@@ -54,7 +54,7 @@ namespace UnityEngine {
 			foreach (MonoBehaviour b in behaviours.ToArray()) {
 				if (b.live && b.enabled && !b.started) {
 					b.started = true;
-					Call(b, "Start", null, false);
+					Call(b, "Start", null);
 				}
 			}
 			if (Time.timeScale > 0) {
@@ -88,7 +88,7 @@ namespace UnityEngine {
 		static void CallAll(string method) {
 			foreach (MonoBehaviour b in behaviours.ToArray()) {
 				if (b.live && b.enabled && b.started) {
-					Call(b, method, null, false);
+					Call(b, method, null);
 				}
 			}
 		}
@@ -102,7 +102,7 @@ namespace UnityEngine {
 						} else {
 							b.timers.Remove(t);
 						}
-						Call(b, t.method, null, false);
+						Call(b, t.method, null);
 					}
 				}
 				foreach (Timer r in b.routines.ToArray()) {
@@ -129,7 +129,7 @@ namespace UnityEngine {
 			}
 		}
 
-		internal static MethodInfo Find(Type type, string name) {
+		static MethodInfo Find(Type type, string name) {
 			MethodInfo m;
 			if (!methods.TryGetValue((type, name), out m)) {
 				for (Type t = type; t != null && m == null; t = t.BaseType) {
@@ -142,7 +142,7 @@ namespace UnityEngine {
 		}
 
 		// Calls a script's method by name, private ones too; an exception is reported and the frame goes on.
-		internal static object Call(Component c, string method, object arg, bool hasArg) {
+		internal static object Call(Component c, string method, object arg) {
 			MethodInfo m = Find(c.GetType(), method);
 			if (m == null) {
 				return null;
@@ -162,15 +162,17 @@ namespace UnityEngine {
 			Console.Error.WriteLine(text);
 		}
 
-		internal static bool Send(GameObject go, string method, object arg, bool hasArg) {
-			bool found = false;
+		internal static bool Receives(GameObject go, string method) {
+			return go.components.Any(c => c is MonoBehaviour && Find(c.GetType(), method) != null);
+		}
+
+		// SendMessage: calls the method on every script of the object that has it.
+		internal static void Send(GameObject go, string method, object arg) {
 			foreach (Component c in go.components.ToArray()) {
-				if (c is MonoBehaviour && Find(c.GetType(), method) != null) {
-					found = true;
-					Call(c, method, arg, hasArg);
+				if (c is MonoBehaviour) {
+					Call(c, method, arg);
 				}
 			}
-			return found;
 		}
 
 		// Brings the lifecycle of a changed object and its children in line with their active state.
@@ -193,12 +195,12 @@ namespace UnityEngine {
 				if (active) {
 					if (!b.awoken) {
 						b.awoken = true;
-						Call(b, "Awake", null, false);
+						Call(b, "Awake", null);
 					}
-					Call(b, "OnEnable", null, false);
+					Call(b, "OnEnable", null);
 				} else {
 					b.routines.Clear();
-					Call(b, "OnDisable", null, false);
+					Call(b, "OnDisable", null);
 				}
 			}
 			foreach (Transform child in go.transform.children.ToArray()) {
@@ -229,7 +231,7 @@ namespace UnityEngine {
 			if (b != null) {
 				if (b.live) {
 					b.live = false;
-					Call(b, "OnDisable", null, false);
+					Call(b, "OnDisable", null);
 				}
 				behaviours.Remove(b);
 				b.timers.Clear();

@@ -103,12 +103,8 @@ namespace UnityEngine {
 			return default(T);
 		}
 
-		public void SendMessage(string methodName) {
-			Engine.Send(this, methodName, null, false);
-		}
-
 		public void SendMessage(string methodName, object value) {
-			Engine.Send(this, methodName, value, true);
+			Engine.Send(this, methodName, value);
 		}
 	}
 
@@ -168,7 +164,7 @@ namespace UnityEngine {
 		}
 
 		public void StartCoroutine(string methodName) {
-			IEnumerator routine = Engine.Call(this, methodName, null, false) as IEnumerator;
+			IEnumerator routine = Engine.Call(this, methodName, null) as IEnumerator;
 			if (routine != null) {
 				Engine.Step(this, new Engine.Timer { routine = routine });
 			}
