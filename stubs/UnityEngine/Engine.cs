@@ -95,6 +95,9 @@ namespace UnityEngine {
 
 		static void RunTimers() {
 			foreach (MonoBehaviour b in behaviours.ToArray()) {
+				if (b.timers.Count == 0 && b.routines.Count == 0) {
+					continue;
+				}
 				foreach (Timer t in b.timers.ToArray()) {
 					while (t.due <= time + 1e-6 && b.go != null && b.timers.Contains(t)) {
 						if (t.rate > 0) {
