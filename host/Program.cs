@@ -31,7 +31,7 @@ public static class Program {
 
 /// <summary>
 /// Turns typed commands into the events that Unity and NGUI would send: frames, clicks, presses, contacts,
-/// animation events and the activity's callback, immediate-mode buttons and held keys.
+/// animation events, immediate-mode buttons and held keys.
 /// </summary>
 public class Shell {
 	readonly TextWriter output;
@@ -145,16 +145,28 @@ public class Shell {
 		Deliver(go, "OnTriggerEnter2D", collider);
 	}
 
+	// The animation events: the methods that no script calls and Unity does not send, with the scripts that have them.
+	static readonly Dictionary<string, Type> events = new Dictionary<string, Type> {
+		{ "playFeiTingSound", typeof(feiTingSetup) }, { "openZaDan", typeof(feiTingSetup) }, { "openCollider", typeof(feiTingSetup) },
+		{ "openSound", typeof(feiTingPaoSetup) }, { "effectStart", typeof(getJinBiRootSetup) },
+		{ "openKuangBaoMusic", typeof(kuangbaoSetup) }, { "closeKuangBaoMusic", typeof(kuangbaoSetup) } };
+
 	void Send(string[] words) {
 		GameObject go = Named(words, 1);
+		Type script;
 		if (go == null) {
 			return;
+		} else if (words.Length < 3) {
+			output.WriteLine("send: an animation event is missing (" + string.Join(", ", events.Keys) + ")");
+		} else if (words[2] == "orderProcess") {
+			output.WriteLine("send: orderProcess comes only from the activity, after a paid order");
+		} else if (!events.TryGetValue(words[2], out script)) {
+			output.WriteLine("send: " + words[2] + " is not an animation event (" + string.Join(", ", events.Keys) + ")");
+		} else if (!go.components.Any(c => script.IsInstanceOfType(c))) {
+			output.WriteLine(go.name + " has no " + words[2]);
+		} else {
+			go.SendMessage(words[2], null);
 		}
-		if (words.Length < 3) {
-			output.WriteLine("send: a method is missing");
-			return;
-		}
-		Deliver(go, words[2], words.Length > 3 ? words[3] : null);
 	}
 
 	void Deliver(GameObject go, string method, object value) {

@@ -81,7 +81,7 @@ public static class Scenes {
 		GameObject exit = Button("exit", home, 3, -3);
 		exit.AddComponent<exitGame>();
 		GameObject paihang = Button("paihang", home, -3, -3);
-		paihang.AddComponent<showPaiHang>().paihang = Pager(paihang, Page("page_paihang", root), true, true);
+		paihang.AddComponent<showPaiHang>().paihang = Pager(Make("open_paihang", root), Page("page_paihang", root), true, true);
 		util.homePageCollider = new Collider[] { start.GetComponent<Collider>(), soundClosed.GetComponent<Collider>(),
 			soundOpen.GetComponent<Collider>(), exit.GetComponent<Collider>(), paihang.GetComponent<Collider>() };
 	}

@@ -29,6 +29,7 @@ public class HostTests : World {
 	public void CommandsThatCannotBeDoneSayWhyAndTheRunGoesOn() {
 		Play();
 		Do("click nothing", "wait soon", "press hongxin 1", "key Space down", "gui nobutton", "click jinbi");
+		Do("send orderManager orderProcess jinbi5000", "send GameManager setJinBi1 5", "send util openSound");
 		string said = output.ToString();
 		Assert.Contains("no active object named nothing", said);
 		Assert.Contains("soon is not a number", said);
@@ -36,6 +37,10 @@ public class HostTests : World {
 		Assert.Contains("key:", said);
 		Assert.Contains("no button nobutton", said);
 		Assert.Contains("jinbi takes no clicks now", said);
+		Assert.Contains("orderProcess comes only from the activity", said);
+		Assert.Contains("setJinBi1 is not an animation event", said);
+		Assert.Contains("util has no openSound", said);
+		Assert.Equal(20000, Game.getJinBi1() + Game.getJinBi2());
 		Do("press hongxin 1 2", "wait 0.2");
 		Assert.Equal(10, Game.getWanJiaJingyan());
 	}

@@ -75,8 +75,10 @@ public class NavigationTests : World {
 		Do("click page_baoxiang_close", "wait 0.2", "click gouMaiJinBi");
 		Assert.NotNull(Find("page_jinBiGouMai"));
 		Restart();
+		AudioSource.played.Clear();
 		Do("click paihang", "wait 0.1");
 		Assert.NotNull(Find("page_paihang"));
+		Assert.Equal(new string[] { "soundEffect", "soundEffect" }, AudioSource.played);
 		Assert.False(Find("start").GetComponent<Collider>().enabled);
 		Do("click page_paihang_close", "wait 0.2");
 		Assert.True(Find("start").GetComponent<Collider>().enabled);

@@ -6,6 +6,11 @@ public class PurchaseTests : World {
 		get { return Game.getJinBi1() + Game.getJinBi2(); }
 	}
 
+	// The activity's callback after a paid order, which only a test plays.
+	static void Paid(string order) {
+		Find("orderManager").SendMessage("orderProcess", order);
+	}
+
 	[Fact]
 	public void PurchaseButtonsAskTheActivityAndCreditNothing() {
 		Play();
@@ -29,22 +34,22 @@ public class PurchaseTests : World {
 		Game.setRenwuRoot2(14);
 		Game.set15Renwu1(0);
 		Replay();
-		Do("send orderManager orderProcess jinbi5000");
+		Paid("jinbi5000");
 		Assert.Equal(25000, Coins);
 		GameObject label = Find("jinBiIn_Label(Clone)");
 		Assert.Equal("+5000", label.GetComponent<UILabel>().text);
 		Assert.Equal("jinbiTiao", label.transform.parent.name);
-		Do("send orderManager orderProcess libao");
+		Paid("libao");
 		Assert.Equal(35000, Coins);
 		Assert.Equal(250, Game.getPao2ShulLiang1() + Game.getPao2ShulLiang2());
 		Assert.Equal(250, Game.getPao6ShulLiang1() + Game.getPao6ShulLiang2());
 		Assert.Equal("250", Text("shuliang6"));
-		Do("send orderManager orderProcess feiTing");
+		Paid("feiTing");
 		Assert.True(Any("feiTing").activeSelf);
 		Assert.Equal(1f, Find("feiTingButton").GetComponent<openFeiTing>().tempValue);
 		Assert.Equal(1, Game.get15Renwu1() + Game.get15Renwu2());
 		Assert.Equal(3, Game.getfeiTing());
-		Do("send orderManager orderProcess jinbi99");
+		Paid("jinbi99");
 		Assert.Equal(35000, Coins);
 		Assert.Equal(250, Game.getPao2ShulLiang1() + Game.getPao2ShulLiang2());
 	}

@@ -16,6 +16,11 @@ public class VisitorTests : World {
 		Replay();
 	}
 
+	// One of gameUpdate's timers, due now.
+	static void Timer(string method) {
+		Find("gameUpdate").SendMessage(method, null);
+	}
+
 	static int Children(string root) {
 		return Find(root).transform.children.Count;
 	}
@@ -41,17 +46,18 @@ public class VisitorTests : World {
 	[Fact]
 	public void DragonsComeFromStepFiveAndBigOnesFromAHundredTrophies() {
 		Play();
-		Do("send gameUpdate renwu1DilongInit", "send gameUpdate renwu2DadaoInit");
+		Timer("renwu1DilongInit");
+		Timer("renwu2DadaoInit");
 		Assert.Equal(0, Children("renwuDilong_Chusheng") + Children("renwuDadao_Chusheng"));
 		Game.setYindao(5);
 		for (int i = 0; i < 20; i++) {
-			Do("send gameUpdate renwu1DilongInit");
+			Timer("renwu1DilongInit");
 		}
 		Assert.Equal(20, Children("renwuDilong_Chusheng"));
 		Assert.Equal(0, Children("renwuDaBo_Chusheng"));
 		Game.setJiangBeiShuLiang1(100);
 		for (int i = 0; i < 20; i++) {
-			Do("send gameUpdate renwu1DilongInit");
+			Timer("renwu1DilongInit");
 		}
 		Assert.InRange(Children("renwuDaBo_Chusheng"), 1, 19);
 	}
@@ -59,7 +65,9 @@ public class VisitorTests : World {
 	[Fact]
 	public void TheDragonWalksLeftDropsCoinsWhenHitAndHoldsTheLanes() {
 		PlayFromStepFive(0);
-		Do("wait 6", "send gameUpdate renwu1DilongInit", "wait 0.2");
+		Do("wait 6");
+		Timer("renwu1DilongInit");
+		Do("wait 0.2");
 		Transform dragon = Find("dilong(Clone)").transform;
 		Assert.Contains("play", Find("dilongTishi").GetComponent<Animator>().triggers);
 		Assert.True(utilJiangShi.instance.renwuStart);
@@ -80,7 +88,8 @@ public class VisitorTests : World {
 	[Fact]
 	public void AGroupWhoseWalkersAreKilledGivesTheBigReward() {
 		PlayFromStepFive(0);
-		Do("send gameUpdate renwu2DadaoInit", "wait 0.2");
+		Timer("renwu2DadaoInit");
+		Do("wait 0.2");
 		GameObject group = Find("renwuDadao_Chusheng").transform.children[0].gameObject;
 		string hint = group.name.StartsWith("renwu_huangdi") ? "huangDiTishi" : group.name.StartsWith("renwu_xiaobing") ? "taijianTishi" : "dadaoTishi";
 		Assert.Contains("play", Find(hint).GetComponent<Animator>().triggers);
@@ -105,11 +114,13 @@ public class VisitorTests : World {
 	[Fact]
 	public void AGroupLeavesAfterThirtySixSecondsAndOneThatReachesTheBorderTakesTheReward() {
 		PlayFromStepFive(0);
-		Do("send gameUpdate renwu2DadaoInit", "wait 0.2", "hit borderRight renwu_", "wait 0.1");
+		Timer("renwu2DadaoInit");
+		Do("wait 0.2", "hit borderRight renwu_", "wait 0.1");
 		Assert.Equal(0, Children("renwuDadao_Chusheng"));
 		Assert.False(Game.getDadaoJiangli());
 		Assert.False(utilJiangShi.instance.renwuStart);
-		Do("send gameUpdate renwu2DadaoInit", "wait 35.8");
+		Timer("renwu2DadaoInit");
+		Do("wait 35.8");
 		Assert.Equal(1, Children("renwuDadao_Chusheng"));
 		Do("wait 0.3");
 		Assert.Equal(0, Children("renwuDadao_Chusheng"));
