@@ -44,6 +44,7 @@ public class selectSetup : MonoBehaviour {
 			if(beishuLabel!=null)
 			{
 				beishuLabel.text=utilJiangShi.instance.beishus[GameManager.Instance.getBeiShuType()]+"";
+				utilJiangShi.instance.initPao.init();
 				soundManager.instance.playLevel1Music();
 			}
 			

@@ -47,6 +47,12 @@ public class CannonTests : World {
 		Assert.Equal(new string[] { "5", "10", "20", "30", "40", "50", "60", "70", "80", "1" }, seen);
 		Assert.Equal("5", Text("xiaohao"));
 		Assert.Null(Find("page_duoBei"));
+		Do("click huanBeiShu", "click huanBeiShu", "click zanting", "wait 0.3", "click InGamePause_Dialog_UI_2", "wait 0.2", "click start", "wait 0.1", "click level1", "wait 0.3");
+		Assert.Equal("1", Text("beishu"));
+		Assert.Equal("5", Text("xiaohao"));
+		int coins = Game.getJinBi1() + Game.getJinBi2();
+		Do("press hongxin 1 2", "wait 0.2");
+		Assert.Equal(coins - 5, Game.getJinBi1() + Game.getJinBi2());
 	}
 
 	[Fact]
