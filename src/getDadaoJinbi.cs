@@ -6,8 +6,8 @@ using UnityEngine;
 /// </summary>
 public class getDadaoJinbi : MonoBehaviour {
 
-	// Use this for initialization
-    void Start () {
+	// Rolls and pays each time the page shows.
+    void OnEnable () {
         // The upper bound of the int Random.Range is exclusive, so the reward is 1000 to 5999.
         int jinbikind = Random.Range (1000,6000);
         gameObject.GetComponent<UILabel>().text = jinbikind + "";

@@ -109,6 +109,12 @@ public class VisitorTests : World {
 		Assert.Equal(coins + reward, Coins);
 		Do("wait 3.2");
 		Assert.Null(Find("page_dadao"));
+		Do("wait 7");
+		Timer("renwu2DadaoInit");
+		coins = Coins;
+		Do("wait 0.2", "click feiTingButton", "send feiTing openCollider", "hit renwu_jiangshi feiTingPaoCollider", "wait 0.02", "hit renwu_jiangshi feiTingPaoCollider", "wait 0.06");
+		Assert.NotNull(Find("page_dadao"));
+		Assert.Equal(coins + int.Parse(Text("dadaoJinbi")), Coins);
 	}
 
 	[Fact]
