@@ -68,10 +68,10 @@ public class soundManager : MonoBehaviour {
 	public static soundManager instance;
 
 	/// <summary>
-	/// The welcome music starts here without checking the sound flag, unlike playWelcomThumeMusic.
+	/// The welcome music starts here when the sound flag is on.
 	/// </summary>
 	void Start() {
-		welcomMusic.Play();
+		playWelcomThumeMusic();
 	}
 
 	void Awake() {

@@ -203,6 +203,10 @@ public class utilJiangShi : MonoBehaviour {
 
         setupBeijing();
 		renwuStart = false;
+		// The sound button shown follows the saved sound flag.
+		if (!GameManager.Instance.getSoundFlag()) {
+			closeSound();
+		}
 	}
 
 	void Update () {

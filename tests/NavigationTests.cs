@@ -97,7 +97,10 @@ public class NavigationTests : World {
 		Do("click start", "wait 0.1", "click level1", "press hongxin 1 2", "wait 0.2");
 		Assert.Empty(AudioSource.played);
 		Assert.False(Playing("level1Music"));
-		Do("click zanting", "wait 0.3", "click InGamePause_Dialog_UI_2", "wait 0.2", "click soundClosed");
+		Restart();
+		Assert.False(Playing("welcomMusic"));
+		Assert.Null(Find("soundOpen"));
+		Do("click soundClosed");
 		Assert.True(Game.getSoundFlag());
 		Assert.True(Playing("welcomMusic"));
 		Assert.NotNull(Find("soundOpen"));
