@@ -600,7 +600,7 @@ public class GameManager : MonoBehaviour {
 
     // 存金币
     internal void addJinBi1(int shuliang){
-        data.jinbi1 = shuliang;
+        data.jinbi1 += shuliang;
         data.Save ();
     }
     internal void setJinBi1(int shuliang){

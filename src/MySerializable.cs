@@ -42,7 +42,7 @@ public class MySerializable
         if (pi.PropertyType == typeof(int) || pi.PropertyType == typeof(short))
         {
             // An int key that is missing reads back as -1, not 0.
-            pi.SetValue(this, PlayerPrefs.GetInt(pi.Name, -1), null);
+            pi.SetValue(this, Convert.ChangeType(PlayerPrefs.GetInt(pi.Name, -1), pi.PropertyType), null);
         }
         else if (pi.PropertyType == typeof(bool))
         {
@@ -58,7 +58,7 @@ public class MySerializable
         {
             pi.SetValue(this, PlayerPrefs.GetString(pi.Name), null);
         }
-        else if (pi.PropertyType == typeof(int[]))
+        else if (pi.PropertyType == typeof(int[]) || pi.PropertyType == typeof(short[]))
         {
             // The array is filled in place, so it must already exist with at least as many
             // elements as were saved, or SetValue throws.
@@ -72,7 +72,7 @@ public class MySerializable
                 for (int index = 0; index < length; index++)
                 {
                     string key = pi.Name + index.ToString();
-                    array.SetValue(PlayerPrefs.GetInt(key), index);
+                    array.SetValue(Convert.ChangeType(PlayerPrefs.GetInt(key), array.GetType().GetElementType()), index);
                 }
             }
         }
@@ -100,8 +100,7 @@ public class MySerializable
                 for (int index = 0; index < length; index++)
                 {
                     string key = pi.Name + index.ToString();
-                    // GetFloat returns a float. Setting that into a double[] element would throw,
-                    // because Array.SetValue does not widen.
+                    // GetFloat returns a float; Array.SetValue widens it into a double[] element.
                     array.SetValue(PlayerPrefs.GetFloat(key), index);
                 }
             }
@@ -116,7 +115,7 @@ public class MySerializable
     {
         if (pi.PropertyType == typeof(int) || pi.PropertyType == typeof(short))
         {
-            PlayerPrefs.SetInt(pi.Name, (int)pi.GetValue(this, null));
+            PlayerPrefs.SetInt(pi.Name, Convert.ToInt32(pi.GetValue(this, null)));
         }
         else if (pi.PropertyType == typeof(bool))
         {
@@ -129,9 +128,7 @@ public class MySerializable
         }
         else if (pi.PropertyType == typeof(double) || pi.PropertyType == typeof(float))
         {
-            // Casting a boxed double straight to float throws, so in practice only float
-            // properties get through this branch.
-            PlayerPrefs.SetFloat(pi.Name, (float)pi.GetValue(this, null));
+            PlayerPrefs.SetFloat(pi.Name, Convert.ToSingle(pi.GetValue(this, null)));
         }
         else if (pi.PropertyType == typeof(int[]) || pi.PropertyType == typeof(short[]))
         {
@@ -142,7 +139,7 @@ public class MySerializable
             {
                 // Each element gets its own key, the property name plus its index, e.g.
                 // highScores0, highScores1.
-                PlayerPrefs.SetInt(pi.Name + index.ToString(), (int)array.GetValue(index));
+                PlayerPrefs.SetInt(pi.Name + index.ToString(), Convert.ToInt32(array.GetValue(index)));
             }
         }
         else if (pi.PropertyType == typeof(string[]))
@@ -162,7 +159,7 @@ public class MySerializable
             PlayerPrefs.SetInt(keyLength, array.Length);
             for (int index = 0; index < array.Length; index++)
             {
-                PlayerPrefs.SetFloat(pi.Name + index.ToString(), (float)array.GetValue(index));
+                PlayerPrefs.SetFloat(pi.Name + index.ToString(), Convert.ToSingle(array.GetValue(index)));
             }
         }
         else
