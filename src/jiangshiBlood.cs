@@ -121,12 +121,14 @@ public class jiangshiBlood : MonoBehaviour {
 
         if (bloodZhi <= 0)
         {
-            // deadShow is unparented first so it survives Destroy of this object; closeDead is on
-            // deadShow's own lifetime via Invoke before Destroy takes effect at frame end.
+            // Off at once, so a second physics step before Destroy takes effect counts no second death.
+            enabled = false;
+            // deadShow is unparented first so it survives Destroy of this object, and is destroyed
+            // itself two seconds later, after the reward cannon that flies from it (1.5 s) has closed.
             deadShow.transform.parent = null;
             soundManager.instance.playGetJinBiSound();
             deadShow.SetActive(true);
-            Invoke("closeDead", 1f);
+            Destroy(deadShow, 2f);
             // Destroy is deferred to the end of the frame, so the quest updates below still run.
             Destroy(gameObject);
 

@@ -101,6 +101,8 @@ public class WalkerTests : World {
 		Do("wait 0.1");
 		Assert.Equal("1", Text("L1renwu1Label"));
 		Assert.Equal("1", Text("L2renwu2Label"));
+		Do("wait 2");
+		Assert.DoesNotContain(dead, Engine.All);
 	}
 
 	[Fact]

@@ -27,6 +27,7 @@ namespace UnityEngine {
 		internal static readonly List<GameObject> objects = new List<GameObject>();
 		internal static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
 		internal static readonly List<Object> doomed = new List<Object>();
+		internal static readonly Dictionary<Object, double> delayed = new Dictionary<Object, double>();
 		static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
 
 		public static IEnumerable<GameObject> All {
@@ -38,6 +39,7 @@ namespace UnityEngine {
 			objects.Clear();
 			behaviours.Clear();
 			doomed.Clear();
+			delayed.Clear();
 			pendingLevel = null;
 			time = 0;
 			Time.timeScale = 1;
@@ -69,6 +71,10 @@ namespace UnityEngine {
 
 		// The end of a frame: destroys what was marked and loads the scene asked for.
 		public static void Flush() {
+			foreach (Object obj in delayed.Keys.Where(obj => delayed[obj] <= time + 1e-6).ToArray()) {
+				delayed.Remove(obj);
+				doomed.Add(obj);
+			}
 			while (doomed.Count > 0) {
 				Object obj = doomed[0];
 				doomed.RemoveAt(0);

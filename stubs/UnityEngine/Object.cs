@@ -22,6 +22,11 @@ namespace UnityEngine {
 			Engine.doomed.Add(obj);
 		}
 
+		// Takes effect at the end of the frame in which t seconds of game time have passed.
+		public static void Destroy(Object obj, float t) {
+			Engine.delayed[obj] = Engine.time + t;
+		}
+
 		public static Object FindObjectOfType(Type type) {
 			foreach (GameObject go in Engine.objects.ToArray()) {
 				foreach (Component c in go.components) {
