@@ -195,6 +195,7 @@ public class Shell {
 			Input.held.Add(key);
 		} else {
 			Input.held.Remove(key);
+			Input.released.Add(key);
 		}
 	}
 

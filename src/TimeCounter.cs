@@ -49,11 +49,11 @@ public class TimeCounter : MonoBehaviour {
 	}
 
 	void Update() {
-		// Runs every frame: holding the Pause key pauses the count, and any frame without the key
-		// resumes it.
+		// Runs every frame: holding the Pause key pauses the count, and letting it go resumes it; a
+		// pause from the buttons or the context menu lasts until ContinueCount.
 		if (Input.GetKey (KeyCode.Pause)) {
 			PauseCount ();
-		} else {
+		} else if (Input.GetKeyUp (KeyCode.Pause)) {
 			ContinueCount ();
 		}
 

@@ -26,7 +26,12 @@ public class HelperTests : World {
 		Assert.Equal(held, Seconds());
 		Do("key Pause up", "wait 0.02");
 		Assert.InRange(Seconds(), held, held + 0.15f);
-		Do("gui 暂停", "gui 继续", "gui 结束");
+		Do("gui 暂停", "wait 0.02");
+		float paused = Seconds();
+		Thread.Sleep(100);
+		Do("wait 0.02");
+		Assert.Equal(paused, Seconds());
+		Do("gui 继续", "gui 结束");
 		float finished = Seconds();
 		Thread.Sleep(60);
 		Do("wait 0.02");

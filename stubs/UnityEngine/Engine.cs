@@ -66,6 +66,7 @@ namespace UnityEngine {
 			time += frameTime * Time.timeScale;
 			RunTimers();
 			CallAll("OnGUI");
+			Input.released.Clear();
 			Flush();
 		}
 

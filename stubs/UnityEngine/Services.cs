@@ -80,9 +80,15 @@ namespace UnityEngine {
 	public static class Input {
 		public static Vector3 mousePosition;
 		public static readonly HashSet<KeyCode> held = new HashSet<KeyCode>();
+		// Keys let go since the last frame, cleared at the end of the next.
+		public static readonly HashSet<KeyCode> released = new HashSet<KeyCode>();
 
 		public static bool GetKey(KeyCode key) {
 			return held.Contains(key);
+		}
+
+		public static bool GetKeyUp(KeyCode key) {
+			return released.Contains(key);
 		}
 	}
 
