@@ -40,8 +40,7 @@ public class diShangJiangShi : MonoBehaviour {
 				obj.gameObject.SetActive(true);
 				
 				
-				// Passes the y and z quaternion components as Euler angles.
-				obj.transform.localRotation = Quaternion.Euler(tempInt, obj.transform.localRotation.y, obj.transform.localRotation.z);
+				obj.transform.localRotation = Quaternion.Euler(tempInt, obj.transform.localEulerAngles.y, obj.transform.localEulerAngles.z);
 			}
 		
 		}
@@ -50,9 +49,9 @@ public class diShangJiangShi : MonoBehaviour {
 			
 			if(flag){
 				
-				// Ticks keep firing while flag is true, so letGo can be scheduled several times
-				// before its first run clears flag.
+				// Cleared at once, so the ticks that follow schedule no second letGo.
 				Invoke("letGo", 0.5f);
+				flag = false;
 			}
 		}
 	}

@@ -47,9 +47,7 @@ public class gameUpdate : MonoBehaviour {
 			    && randomNum == 0) {
 				tempObj = Instantiate (daBo, utilJiangShi.instance.renwuDilong_Chusheng.transform.position, Quaternion.identity) as GameObject;
 				tempObj.transform.parent = utilJiangShi.instance.renwuDaBo_Chusheng.transform;
-				// Reads the x and z components of this object's quaternion, not Euler angles, so
-				// only the 180 on y is a plain angle.
-				tempObj.transform.localRotation = Quaternion.Euler(transform.localRotation.x, 180, transform.localRotation.z);
+				tempObj.transform.localRotation = Quaternion.Euler(transform.localEulerAngles.x, 180, transform.localEulerAngles.z);
 			} else {
 				tempObj = Instantiate (dilong, utilJiangShi.instance.renwuDilong_Chusheng.transform.position, Quaternion.identity) as GameObject;
 				tempObj.transform.parent = utilJiangShi.instance.renwuDilong_Chusheng.transform;

@@ -68,7 +68,7 @@ public class hongxin : MonoBehaviour {
 			// half.
 			float angle = Vector3.Angle (targetDir, Vector3.right);
             // Sprite points up, hence the -90 offset: a tap straight right (0°) gives z = -90.
-            iTween.RotateTo(qiang.gameObject, new Vector3(qiang.position.x, qiang.position.y, angle - 90), 0.00001f);
+            iTween.RotateTo(qiang.gameObject, new Vector3(0, 0, angle - 90), 0.00001f);
             Invoke("shoot", 0.08f);
 		}
 	}

@@ -59,10 +59,10 @@ public class jiangshiBlood : MonoBehaviour {
         if (gameObject.transform.parent.gameObject.name.Contains("chushengdian2") || gameObject.transform.parent.gameObject.name.Contains("chushengdian3") || gameObject.transform.parent.gameObject.name.Contains("chushengdian5"))
         {
             speed = -utilJiangShi.instance.speed[Random.Range(0, utilJiangShi.instance.speed.Length)];
-            transform.localRotation = Quaternion.Euler(transform.localRotation.x, 180, transform.localRotation.z);
+            transform.localRotation = Quaternion.Euler(transform.localEulerAngles.x, 180, transform.localEulerAngles.z);
             foreach (Transform tempFangXiang1 in tempFangXiang)
             {
-                tempFangXiang1.localRotation = Quaternion.Euler(tempFangXiang1.localRotation.x, 180, tempFangXiang1.localRotation.z);
+                tempFangXiang1.localRotation = Quaternion.Euler(tempFangXiang1.localEulerAngles.x, 180, tempFangXiang1.localEulerAngles.z);
             }
         }
         else if (gameObject.name.Contains("renwu"))
@@ -319,20 +319,20 @@ public class jiangshiBlood : MonoBehaviour {
                     if (Random.Range(0, 10) == 1 && !ratationFlag)
                     {
                         speed = -0.04f;
-                        transform.localRotation = Quaternion.Euler(transform.localRotation.x, 180, transform.localRotation.z);
+                        transform.localRotation = Quaternion.Euler(transform.localEulerAngles.x, 180, transform.localEulerAngles.z);
                         foreach (Transform tempFangXiang1 in tempFangXiang)
                         {
-                            tempFangXiang1.localRotation = Quaternion.Euler(tempFangXiang1.localRotation.x, 180, tempFangXiang1.localRotation.z);
+                            tempFangXiang1.localRotation = Quaternion.Euler(tempFangXiang1.localEulerAngles.x, 180, tempFangXiang1.localEulerAngles.z);
                         }
                         ratationFlag = true;
                     }
                     else if (Random.Range(0, 3) == 2 && ratationFlag)
                     {
                         speed = 0;
-                        transform.localRotation = Quaternion.Euler(transform.localRotation.x, 0, transform.localRotation.z);
+                        transform.localRotation = Quaternion.Euler(transform.localEulerAngles.x, 0, transform.localEulerAngles.z);
                     foreach (Transform tempFangXiang1 in tempFangXiang)
                     {
-                        tempFangXiang1.localRotation = Quaternion.Euler(tempFangXiang1.localRotation.x, 0, tempFangXiang1.localRotation.z);
+                        tempFangXiang1.localRotation = Quaternion.Euler(tempFangXiang1.localEulerAngles.x, 0, tempFangXiang1.localEulerAngles.z);
                     }
                         ratationFlag = false;
                     }                

@@ -34,7 +34,7 @@ public class rotateTo : MonoBehaviour {
 	        float angle = Vector3.Angle (joinVec, Vector3.right);
 			
 		// Near-instant tween; the z angle is offset by -90 so an upward aim gives 0.
-		iTween.RotateTo(gameObject,new Vector3(gameObject.transform.position.x,gameObject.transform.position.y,angle-90f),0.001f);
+		iTween.RotateTo(gameObject,new Vector3(0,0,angle-90f),0.001f);
 
        }
    }

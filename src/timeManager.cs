@@ -55,10 +55,10 @@ public class timeManager : MonoBehaviour {
 		minute = (startTime - currentTime)/60;
 		
 		// Seconds under ten get a leading zero, as in "1:05".
-		if(second < 10 && second >= 0) {
+		if(second < 10 && startTime >= currentTime) {
 			printTime = ":0";
 			stringEndTime = minute + printTime + second;
-		} else if (second >= 0) {
+		} else if (startTime >= currentTime) {
 			printTime = ":";
 			stringEndTime = minute + printTime + second;
 		} else {

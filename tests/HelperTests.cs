@@ -46,6 +46,6 @@ public class HelperTests : World {
 		Assert.Equal("effect", Find("particles").GetComponent<Renderer>().sortingLayerName);
 		Do("press paotai 6 -2", "wait 0.02");
 		float angle = (float)(Math.Atan2(2, 1) * 180 / Math.PI);
-		Check.Near(Quaternion.Euler(5, -4, angle - 90), Find("paotai").transform.localRotation);
+		Check.Near(Quaternion.Euler(0, 0, angle - 90), Find("paotai").transform.localRotation);
 	}
 }

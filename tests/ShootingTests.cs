@@ -16,7 +16,7 @@ public class ShootingTests : World {
 		Do("wait 0.06");
 		Assert.Null(Find("zidanNo1"));
 		float angle = (float)(Math.Atan2(6, 1) * 180 / Math.PI);
-		Check.Near(Quaternion.Euler(0, -4, angle - 90), Find("qiang").transform.localRotation);
+		Check.Near(Quaternion.Euler(0, 0, angle - 90), Find("qiang").transform.localRotation);
 		Do("wait 0.04");
 		GameObject bullet = Find("zidanNo1(Clone)");
 		Check.Near(new Vector3(0, -3.2f, 0), bullet.transform.position);
