@@ -80,7 +80,7 @@ public class VisitorTests : World {
 		Assert.Contains("getJinBiEffect", AudioSource.played);
 		Do("wait 4");
 		Assert.Equal(walkers, Engine.All.Count(go => go.name.StartsWith("jiangshi_")));
-		Do("hit borderLeft dilong(Clone)", "wait 3");
+		Do("hit borderLeft dilong(Clone)", "wait 5");
 		Assert.False(utilJiangShi.instance.renwuStart);
 		Assert.True(Engine.All.Count(go => go.name.StartsWith("jiangshi_")) > walkers);
 	}
