@@ -23,14 +23,14 @@ public class moveTo : MonoBehaviour
 
 	private void Start()
 	{
-		this.flag = true;
+		flag = true;
 		if (startGo)
 		{
-			if (this.yanshiTime <= 0f)
+			if (yanshiTime <= 0f)
 			{
-				this.yanshiTime = 0.1f;
+				yanshiTime = 0.1f;
 			}
-			base.Invoke("startMoveTo", this.yanshiTime);
+			Invoke("startMoveTo", yanshiTime);
 		}
 	}
 
@@ -40,26 +40,26 @@ public class moveTo : MonoBehaviour
 
 	internal void startMoveTo()
 	{
-		if (this.flag)
+		if (flag)
 		{
-			this.flag = false;
-			if (this.secondTime == 0f)
+			flag = false;
+			if (secondTime == 0f)
 			{
-				this.secondTime = 1f;
+				secondTime = 1f;
 			}
-			iTween.MoveTo(base.gameObject, new Vector3(this.x, this.y, base.transform.position.z), this.secondTime);
-			if (!this.noReturn)
+			iTween.MoveTo(gameObject, new Vector3(x, y, transform.position.z), secondTime);
+			if (!noReturn)
 			{
-				base.StartCoroutine("returnXY");
+				StartCoroutine("returnXY");
 			}
-			base.Invoke("restart", 1f);
+			Invoke("restart", 1f);
 		}
 	}
 
 	private void restart()
 	{
-		this.flag = true;
-		if (base.gameObject.name == "manhua4")
+		flag = true;
+		if (gameObject.name == "manhua4")
 		{
 			Application.LoadLevel("home");
 		}
@@ -68,7 +68,6 @@ public class moveTo : MonoBehaviour
 	private IEnumerator returnXY()
 	{
 		yield return new WaitForSeconds(2f);
-		iTween.MoveTo(base.gameObject, new Vector2(this.returnX, this.returnY), this.secondTime);
-		yield break;
+		iTween.MoveTo(gameObject, new Vector2(returnX, returnY), secondTime);
 	}
 }

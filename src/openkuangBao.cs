@@ -12,7 +12,7 @@ public class openkuangBao : MonoBehaviour
 
 	private void Start()
 	{
-		base.InvokeRepeating("counter", 0.1f, 0.1f);
+		InvokeRepeating("counter", 0.1f, 0.1f);
 	}
 
 	private void Update()
@@ -22,28 +22,28 @@ public class openkuangBao : MonoBehaviour
 	internal void OnClick()
 	{
 		soundManager.instance.playOnclickSound();
-		if ((double)this.tempValue <= 0.0)
+		if (tempValue <= 0f)
 		{
-			this.obj_kuangbao.SetActive(true);
-			this.obj_kuangbao.GetComponent<kuangbaoSetup>().kuangBaoStart();
+			obj_kuangbao.SetActive(true);
+			obj_kuangbao.GetComponent<kuangbaoSetup>().kuangBaoStart();
 			if (utilJiangShi.instance.renwuRoot1List[5].activeSelf || utilJiangShi.instance.renwuRoot2List[5].activeSelf)
 			{
-				this.tempShuLiang = GameManager.Instance.get6Renwu1() + GameManager.Instance.get6Renwu2() + 1;
-				GameManager.Instance.set6Renwu1(Random.Range(0, this.tempShuLiang));
-				GameManager.Instance.set6Renwu2(this.tempShuLiang - GameManager.Instance.get6Renwu1());
+				tempShuLiang = GameManager.Instance.get6Renwu1() + GameManager.Instance.get6Renwu2() + 1;
+				GameManager.Instance.set6Renwu1(Random.Range(0, tempShuLiang));
+				GameManager.Instance.set6Renwu2(tempShuLiang - GameManager.Instance.get6Renwu1());
 				utilJiangShi.instance.renwuRoot1List[5].GetComponent<Animator>().SetTrigger("play");
 				utilJiangShi.instance.renwuRoot2List[5].GetComponent<Animator>().SetTrigger("play");
 			}
-			this.tempValue = 1f;
+			tempValue = 1f;
 		}
 	}
 
 	private void counter()
 	{
-		if ((double)this.tempValue > 0.0)
+		if (tempValue > 0f)
 		{
-			this.tempValue -= 0.001f;
+			tempValue -= 0.001f;
 		}
-		this.slider.sliderValue = this.tempValue;
+		slider.sliderValue = tempValue;
 	}
 }

@@ -6,7 +6,7 @@ public class pao2Setup : MonoBehaviour
 
 	private void Start()
 	{
-		this.goTOZhongXin();
+		goTOZhongXin();
 	}
 
 	private void Update()
@@ -15,18 +15,18 @@ public class pao2Setup : MonoBehaviour
 
 	internal void goTOZhongXin()
 	{
-		iTween.MoveTo(base.gameObject, new Vector2(utilJiangShi.instance.jiangliPaoMuBiao.position.x, utilJiangShi.instance.jiangliPaoMuBiao.position.y), this.time + Random.Range(0f, 0.5f));
-		base.Invoke("goTOPao2", 1f);
+		iTween.MoveTo(gameObject, new Vector2(utilJiangShi.instance.jiangliPaoMuBiao.position.x, utilJiangShi.instance.jiangliPaoMuBiao.position.y), time + Random.Range(0f, 0.5f));
+		Invoke("goTOPao2", 1f);
 	}
 
 	internal void goTOPao2()
 	{
-		iTween.MoveTo(base.gameObject, new Vector2(utilJiangShi.instance.pao2Mubiao.position.x, utilJiangShi.instance.pao2Mubiao.position.y), this.time + Random.Range(0f, 0.5f));
-		base.Invoke("close2Jiangli", 0.5f);
+		iTween.MoveTo(gameObject, new Vector2(utilJiangShi.instance.pao2Mubiao.position.x, utilJiangShi.instance.pao2Mubiao.position.y), time + Random.Range(0f, 0.5f));
+		Invoke("close2Jiangli", 0.5f);
 	}
 
 	internal void close2Jiangli()
 	{
-		base.gameObject.SetActive(false);
+		gameObject.SetActive(false);
 	}
 }

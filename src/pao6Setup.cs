@@ -6,7 +6,7 @@ public class pao6Setup : MonoBehaviour
 
 	private void Start()
 	{
-		this.goTOZhongXin();
+		goTOZhongXin();
 	}
 
 	private void Update()
@@ -15,18 +15,18 @@ public class pao6Setup : MonoBehaviour
 
 	internal void goTOZhongXin()
 	{
-		iTween.MoveTo(base.gameObject, new Vector2(utilJiangShi.instance.jiangliPaoMuBiao.position.x, utilJiangShi.instance.jiangliPaoMuBiao.position.y), this.time + Random.Range(0f, 0.5f));
-		base.Invoke("goTOPao6", 1f);
+		iTween.MoveTo(gameObject, new Vector2(utilJiangShi.instance.jiangliPaoMuBiao.position.x, utilJiangShi.instance.jiangliPaoMuBiao.position.y), time + Random.Range(0f, 0.5f));
+		Invoke("goTOPao6", 1f);
 	}
 
 	internal void goTOPao6()
 	{
-		iTween.MoveTo(base.gameObject, new Vector2(utilJiangShi.instance.pao6Mubiao.position.x, utilJiangShi.instance.pao6Mubiao.position.y), this.time + Random.Range(0f, 0.5f));
-		base.Invoke("close6Jiangli", 0.5f);
+		iTween.MoveTo(gameObject, new Vector2(utilJiangShi.instance.pao6Mubiao.position.x, utilJiangShi.instance.pao6Mubiao.position.y), time + Random.Range(0f, 0.5f));
+		Invoke("close6Jiangli", 0.5f);
 	}
 
 	internal void close6Jiangli()
 	{
-		base.gameObject.SetActive(false);
+		gameObject.SetActive(false);
 	}
 }

@@ -16,7 +16,7 @@ public class paoSelect : MonoBehaviour
 	{
 		if (paoXuanZeKuang.name.Contains(GameManager.Instance.getPaoLeiXing() + string.Empty))
 		{
-			this.paoXuanZeKuang.SetActive(true);
+			paoXuanZeKuang.SetActive(true);
 		}
 	}
 
@@ -34,46 +34,46 @@ public class paoSelect : MonoBehaviour
 		}
 		soundManager.instance.playXuanZePaoSound();
 		utilJiangShi.instance.closeAllPaoXuanZeKuang();
-		this.tempObj = (Object.Instantiate(utilJiangShi.instance.huanPaoEffect, this.pao.transform.position, Quaternion.identity) as GameObject);
-		this.tempObj.transform.parent = this.pao.transform;
-		this.tempObj.transform.localScale = new Vector3(1.615555f, 1.615555f, 1.615555f);
-		this.tempObj.transform.localPosition = new Vector3(0f, 0.3508412f, -0.1147285f);
-		if (this.paoXuanZeKuang.name.Contains("1"))
+		tempObj = Object.Instantiate(utilJiangShi.instance.huanPaoEffect, pao.transform.position, Quaternion.identity) as GameObject;
+		tempObj.transform.parent = pao.transform;
+		tempObj.transform.localScale = new Vector3(1.615555f, 1.615555f, 1.615555f);
+		tempObj.transform.localPosition = new Vector3(0f, 0.3508412f, -0.1147285f);
+		if (paoXuanZeKuang.name.Contains("1"))
 		{
 			GameManager.Instance.setPaoLeiXing(1);
-			this.pao.GetComponent<SpriteRenderer>().sprite = utilJiangShi.instance.paoTuPian[0];
+			pao.GetComponent<SpriteRenderer>().sprite = utilJiangShi.instance.paoTuPian[0];
 			utilJiangShi.instance.jinbiXiaoHaoLabel.text = string.Empty + 1 * int.Parse(utilJiangShi.instance.paoBeiShu.text);
 		}
-		else if (this.paoXuanZeKuang.name.Contains("2"))
+		else if (paoXuanZeKuang.name.Contains("2"))
 		{
 			GameManager.Instance.setPaoLeiXing(2);
-			this.pao.GetComponent<SpriteRenderer>().sprite = utilJiangShi.instance.paoTuPian[1];
+			pao.GetComponent<SpriteRenderer>().sprite = utilJiangShi.instance.paoTuPian[1];
 			utilJiangShi.instance.jinbiXiaoHaoLabel.text = string.Empty + 5 * int.Parse(utilJiangShi.instance.paoBeiShu.text);
 		}
-		else if (this.paoXuanZeKuang.name.Contains("3"))
+		else if (paoXuanZeKuang.name.Contains("3"))
 		{
 			GameManager.Instance.setPaoLeiXing(3);
-			this.pao.GetComponent<SpriteRenderer>().sprite = utilJiangShi.instance.paoTuPian[2];
+			pao.GetComponent<SpriteRenderer>().sprite = utilJiangShi.instance.paoTuPian[2];
 			utilJiangShi.instance.jinbiXiaoHaoLabel.text = string.Empty + 10 * int.Parse(utilJiangShi.instance.paoBeiShu.text);
 		}
-		else if (this.paoXuanZeKuang.name.Contains("4"))
+		else if (paoXuanZeKuang.name.Contains("4"))
 		{
 			GameManager.Instance.setPaoLeiXing(4);
-			this.pao.GetComponent<SpriteRenderer>().sprite = utilJiangShi.instance.paoTuPian[3];
+			pao.GetComponent<SpriteRenderer>().sprite = utilJiangShi.instance.paoTuPian[3];
 			utilJiangShi.instance.jinbiXiaoHaoLabel.text = string.Empty + 15 * int.Parse(utilJiangShi.instance.paoBeiShu.text);
 		}
-		else if (this.paoXuanZeKuang.name.Contains("5"))
+		else if (paoXuanZeKuang.name.Contains("5"))
 		{
 			GameManager.Instance.setPaoLeiXing(5);
-			this.pao.GetComponent<SpriteRenderer>().sprite = utilJiangShi.instance.paoTuPian[4];
+			pao.GetComponent<SpriteRenderer>().sprite = utilJiangShi.instance.paoTuPian[4];
 			utilJiangShi.instance.jinbiXiaoHaoLabel.text = string.Empty + 20 * int.Parse(utilJiangShi.instance.paoBeiShu.text);
 		}
-		else if (this.paoXuanZeKuang.name.Contains("6"))
+		else if (paoXuanZeKuang.name.Contains("6"))
 		{
 			GameManager.Instance.setPaoLeiXing(6);
-			this.pao.GetComponent<SpriteRenderer>().sprite = utilJiangShi.instance.paoTuPian[5];
+			pao.GetComponent<SpriteRenderer>().sprite = utilJiangShi.instance.paoTuPian[5];
 			utilJiangShi.instance.jinbiXiaoHaoLabel.text = string.Empty + 30 * int.Parse(utilJiangShi.instance.paoBeiShu.text);
 		}
-		this.paoXuanZeKuang.SetActive(true);
+		paoXuanZeKuang.SetActive(true);
 	}
 }

@@ -14,21 +14,21 @@ public class renwu11Setup : MonoBehaviour
 
 	private void FixedUpdate()
 	{
-		if (this.tempShuLiang < GameManager.Instance.get11Renwu1() + GameManager.Instance.get11Renwu2())
+		if (tempShuLiang < GameManager.Instance.get11Renwu1() + GameManager.Instance.get11Renwu2())
 		{
-			this.tempShuLiang++;
-			this.huode.text = this.tempShuLiang + string.Empty;
+			tempShuLiang++;
+			huode.text = tempShuLiang + string.Empty;
 		}
-		if (this.tempShuLiang >= 50)
+		if (tempShuLiang >= 50)
 		{
 			GameManager.Instance.set11Renwu1(0);
 			GameManager.Instance.set11Renwu2(0);
-			this.tempShuLiang = 0;
+			tempShuLiang = 0;
 			int num = GameManager.Instance.getJiangBeiShuLiang1() + GameManager.Instance.getJiangBeiShuLiang2() + 4;
 			GameManager.Instance.setJiangBeiShuLiang1(Random.Range(0, num));
 			GameManager.Instance.setJiangBeiShuLiang2(num - GameManager.Instance.getJiangBeiShuLiang1());
 			utilJiangShi.instance.jiangBei.GetComponent<Animator>().SetTrigger("play");
-			base.gameObject.SetActive(false);
+			gameObject.SetActive(false);
 			GameManager.Instance.set15Renwu1(0);
 			utilJiangShi.instance.renwuRoot2List[14].SetActive(true);
 			GameManager.Instance.setRenwuRoot2(14);
@@ -37,7 +37,7 @@ public class renwu11Setup : MonoBehaviour
 
 	private void OnEnable()
 	{
-		base.Invoke("getShuLiang", 0.05f);
+		Invoke("getShuLiang", 0.05f);
 	}
 
 	private void getShuLiang()
@@ -47,7 +47,7 @@ public class renwu11Setup : MonoBehaviour
 			GameManager.Instance.set11Renwu1(0);
 			GameManager.Instance.set11Renwu2(0);
 		}
-		this.tempShuLiang = GameManager.Instance.get11Renwu1() + GameManager.Instance.get11Renwu2();
-		this.huode.text = this.tempShuLiang + string.Empty;
+		tempShuLiang = GameManager.Instance.get11Renwu1() + GameManager.Instance.get11Renwu2();
+		huode.text = tempShuLiang + string.Empty;
 	}
 }

@@ -14,21 +14,21 @@ public class renwu12Setup : MonoBehaviour
 
 	private void FixedUpdate()
 	{
-		if (this.tempShuLiang < GameManager.Instance.get12Renwu1() + GameManager.Instance.get12Renwu2())
+		if (tempShuLiang < GameManager.Instance.get12Renwu1() + GameManager.Instance.get12Renwu2())
 		{
-			this.tempShuLiang++;
-			this.huode.text = this.tempShuLiang + string.Empty;
+			tempShuLiang++;
+			huode.text = tempShuLiang + string.Empty;
 		}
-		if (this.tempShuLiang >= 50)
+		if (tempShuLiang >= 50)
 		{
 			GameManager.Instance.set12Renwu1(0);
 			GameManager.Instance.set12Renwu2(0);
-			this.tempShuLiang = 0;
+			tempShuLiang = 0;
 			int num = GameManager.Instance.getJiangBeiShuLiang1() + GameManager.Instance.getJiangBeiShuLiang2() + 5;
 			GameManager.Instance.setJiangBeiShuLiang1(Random.Range(0, num));
 			GameManager.Instance.setJiangBeiShuLiang2(num - GameManager.Instance.getJiangBeiShuLiang1());
 			utilJiangShi.instance.jiangBei.GetComponent<Animator>().SetTrigger("play");
-			base.gameObject.SetActive(false);
+			gameObject.SetActive(false);
 			GameManager.Instance.set13Renwu1(0);
 			utilJiangShi.instance.renwuRoot1List[12].SetActive(true);
 			GameManager.Instance.setRenwuRoot1(12);
@@ -37,7 +37,7 @@ public class renwu12Setup : MonoBehaviour
 
 	private void OnEnable()
 	{
-		base.Invoke("getShuLiang", 0.05f);
+		Invoke("getShuLiang", 0.05f);
 	}
 
 	private void getShuLiang()
@@ -47,7 +47,7 @@ public class renwu12Setup : MonoBehaviour
 			GameManager.Instance.set12Renwu1(0);
 			GameManager.Instance.set12Renwu2(0);
 		}
-		this.tempShuLiang = GameManager.Instance.get12Renwu1() + GameManager.Instance.get12Renwu2();
-		this.huode.text = this.tempShuLiang + string.Empty;
+		tempShuLiang = GameManager.Instance.get12Renwu1() + GameManager.Instance.get12Renwu2();
+		huode.text = tempShuLiang + string.Empty;
 	}
 }

@@ -14,21 +14,21 @@ public class renwu15Setup : MonoBehaviour
 
 	private void FixedUpdate()
 	{
-		if (this.tempShuLiang < GameManager.Instance.get15Renwu1() + GameManager.Instance.get15Renwu2())
+		if (tempShuLiang < GameManager.Instance.get15Renwu1() + GameManager.Instance.get15Renwu2())
 		{
-			this.tempShuLiang++;
-			this.huode.text = this.tempShuLiang + string.Empty;
+			tempShuLiang++;
+			huode.text = tempShuLiang + string.Empty;
 		}
-		if (this.tempShuLiang >= 4)
+		if (tempShuLiang >= 4)
 		{
 			GameManager.Instance.set15Renwu1(0);
 			GameManager.Instance.set15Renwu2(0);
-			this.tempShuLiang = 0;
+			tempShuLiang = 0;
 			int num = GameManager.Instance.getJiangBeiShuLiang1() + GameManager.Instance.getJiangBeiShuLiang2() + 10;
 			GameManager.Instance.setJiangBeiShuLiang1(Random.Range(0, num));
 			GameManager.Instance.setJiangBeiShuLiang2(num - GameManager.Instance.getJiangBeiShuLiang1());
 			utilJiangShi.instance.jiangBei.GetComponent<Animator>().SetTrigger("play");
-			base.gameObject.SetActive(false);
+			gameObject.SetActive(false);
 			GameManager.Instance.set14Renwu1(0);
 			utilJiangShi.instance.renwuRoot2List[13].SetActive(true);
 			GameManager.Instance.setRenwuRoot2(13);
@@ -37,7 +37,7 @@ public class renwu15Setup : MonoBehaviour
 
 	private void OnEnable()
 	{
-		base.Invoke("getShuLiang", 0.05f);
+		Invoke("getShuLiang", 0.05f);
 	}
 
 	private void getShuLiang()
@@ -47,7 +47,7 @@ public class renwu15Setup : MonoBehaviour
 			GameManager.Instance.set15Renwu1(0);
 			GameManager.Instance.set15Renwu2(0);
 		}
-		this.tempShuLiang = GameManager.Instance.get15Renwu1() + GameManager.Instance.get15Renwu2();
-		this.huode.text = this.tempShuLiang + string.Empty;
+		tempShuLiang = GameManager.Instance.get15Renwu1() + GameManager.Instance.get15Renwu2();
+		huode.text = tempShuLiang + string.Empty;
 	}
 }
