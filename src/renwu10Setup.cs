@@ -24,9 +24,9 @@ public class renwu10Setup : MonoBehaviour
 			GameManager.Instance.set10Renwu1(0);
 			GameManager.Instance.set10Renwu2(0);
 			tempShuLiang = 0;
-			int num = GameManager.Instance.getJiangBeiShuLiang1() + GameManager.Instance.getJiangBeiShuLiang2() + 4;
-			GameManager.Instance.setJiangBeiShuLiang1(Random.Range(0, num));
-			GameManager.Instance.setJiangBeiShuLiang2(num - GameManager.Instance.getJiangBeiShuLiang1());
+			int jiangBeiShuLiang = GameManager.Instance.getJiangBeiShuLiang1() + GameManager.Instance.getJiangBeiShuLiang2() + 4;
+			GameManager.Instance.setJiangBeiShuLiang1(Random.Range(0, jiangBeiShuLiang));
+			GameManager.Instance.setJiangBeiShuLiang2(jiangBeiShuLiang - GameManager.Instance.getJiangBeiShuLiang1());
 			utilJiangShi.instance.jiangBei.GetComponent<Animator>().SetTrigger("play");
 			gameObject.SetActive(false);
 			GameManager.Instance.set12Renwu1(0);

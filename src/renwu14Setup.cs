@@ -30,9 +30,9 @@ public class renwu14Setup : MonoBehaviour
 			GameManager.Instance.set14Renwu1(0);
 			GameManager.Instance.set14Renwu2(0);
 			tempShuLiang = 0;
-			int num = GameManager.Instance.getJiangBeiShuLiang1() + GameManager.Instance.getJiangBeiShuLiang2() + 5;
-			GameManager.Instance.setJiangBeiShuLiang1(Random.Range(0, num));
-			GameManager.Instance.setJiangBeiShuLiang2(num - GameManager.Instance.getJiangBeiShuLiang1());
+			int jiangBeiShuLiang = GameManager.Instance.getJiangBeiShuLiang1() + GameManager.Instance.getJiangBeiShuLiang2() + 5;
+			GameManager.Instance.setJiangBeiShuLiang1(Random.Range(0, jiangBeiShuLiang));
+			GameManager.Instance.setJiangBeiShuLiang2(jiangBeiShuLiang - GameManager.Instance.getJiangBeiShuLiang1());
 			utilJiangShi.instance.jiangBei.GetComponent<Animator>().SetTrigger("play");
 			gameObject.SetActive(false);
 			utilJiangShi.instance.renwuRoot2List[1].SetActive(true);

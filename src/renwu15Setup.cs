@@ -24,9 +24,9 @@ public class renwu15Setup : MonoBehaviour
 			GameManager.Instance.set15Renwu1(0);
 			GameManager.Instance.set15Renwu2(0);
 			tempShuLiang = 0;
-			int num = GameManager.Instance.getJiangBeiShuLiang1() + GameManager.Instance.getJiangBeiShuLiang2() + 10;
-			GameManager.Instance.setJiangBeiShuLiang1(Random.Range(0, num));
-			GameManager.Instance.setJiangBeiShuLiang2(num - GameManager.Instance.getJiangBeiShuLiang1());
+			int jiangBeiShuLiang = GameManager.Instance.getJiangBeiShuLiang1() + GameManager.Instance.getJiangBeiShuLiang2() + 10;
+			GameManager.Instance.setJiangBeiShuLiang1(Random.Range(0, jiangBeiShuLiang));
+			GameManager.Instance.setJiangBeiShuLiang2(jiangBeiShuLiang - GameManager.Instance.getJiangBeiShuLiang1());
 			utilJiangShi.instance.jiangBei.GetComponent<Animator>().SetTrigger("play");
 			gameObject.SetActive(false);
 			GameManager.Instance.set14Renwu1(0);
